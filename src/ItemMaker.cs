@@ -803,6 +803,8 @@ public class ItemMaker : MonoBehaviour
         }
         else if (SWORD.ID != 0 && SWORD.HasEquip)
         {
+            hasWeapon = false;
+            GameObject.FindWithTag("Player").GetComponent<PlayerCombat>().CANTATK = true;
             DOWNEffect(SWORD.ID);
             AMER.transform.parent.GetComponent<ItemID>().ID = 0;
             AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace DungeonKIT
+{
+    /// <summary>
+    /// Marks an enemy; AICombat looks it up.
+    /// </summary>
+    public class AIStats : MonoBehaviour
+    {
+    }
+}
