@@ -59,16 +59,25 @@ public class DoorTests : SceneTest
     {
         Get<SGManger>("SG").BOSSLEVEL = 2;
         Run("touch DoorUp", "touch DoorUp");
-        GameObject boss = NewestRoot();
-        Assert.Equal("BossRoom(Clone)", boss.name);
-        Assert.All(boss.GetComponent<MDS>().DOORWALLS, w => Assert.False(w.activeSelf));
-        Assert.Equal(new[] { true, false, true, true }, boss.GetComponent<MDS>().UPWALLS.Select(w => w.activeSelf));
+        Assert.Equal("BossRoom(Clone)", NewestRoot().name);
         Run("touch DoorLeft");
-        GameObject after = NewestRoot();
-        Assert.NotEqual("BossRoom(Clone)", after.name);
-        Assert.Equal(new Vector3(-1, 2, 0), after.transform.position);
-        Assert.All(after.GetComponent<MDS>().DOORWALLS, w => Assert.False(w.activeSelf));
-        Assert.Equal(new[] { true, true, true, false }, after.GetComponent<MDS>().UPWALLS.Select(w => w.activeSelf));
+        Assert.NotEqual("BossRoom(Clone)", NewestRoot().name);
+        Assert.Equal(new Vector3(-1, 2, 0), NewestRoot().transform.position);
+        SGManger sg = Get<SGManger>("SG");
+        Transform start = Named("StartRoom").transform;
+        int[] entry = { 1, 0, 3, 2 };
+        for (int dir = 1; dir <= 4; dir++)
+        {
+            sg.levelsNum = 1;
+            for (int after = 0; after < 2; after++)
+            {
+                sg.INLEVEL(start, dir);
+                MDS walls = NewestRoot().GetComponent<MDS>();
+                Assert.Equal(after == 0, walls.name == "BossRoom(Clone)");
+                Assert.All(walls.DOORWALLS, w => Assert.False(w.activeSelf));
+                Assert.Equal(Enumerable.Range(0, 4).Select(w => w != entry[dir - 1]), walls.UPWALLS.Select(w => w.activeSelf));
+            }
+        }
     }
 
     [Fact]

@@ -31,7 +31,7 @@ public class Host
         {
             Execute(words);
         }
-        catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
+        catch (Exception e)
         {
             output.WriteLine("error: " + e.Message);
         }
