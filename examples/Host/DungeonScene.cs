@@ -70,8 +70,9 @@ public static class DungeonScene
         box.openImage = Art("ChestOpen");
         box.TreasureSound = Clip("ChestLocked");
         box.Treasure = Parts(chest, "Treasure", 3, false);
-        Trap("Spines", start, -0.2f).AddComponent<Spines>().spinesSound = Clip("SpinesSound");
-        GameObject.Find("Spines").GetComponent<Collider2D>().enabled = false;
+        GameObject spines = Trap("Spines", start, -0.2f);
+        spines.AddComponent<Spines>().spinesSound = Clip("SpinesSound");
+        spines.GetComponent<Collider2D>().enabled = false;
         Trap("Fires", start, -0.1f).AddComponent<Fires>().spinesSound = Clip("FiresSound");
         Trap("Shock", start, 0).AddComponent<Shock>().spinesSound = Clip("ShockSound");
         Trap("POIC", start, 0.1f).AddComponent<POIC>().spinesSound = Clip("PoisonSound");

@@ -301,8 +301,6 @@ namespace UnityEngine
             {
                 CopyFields(pair.Key, pair.Value, map);
             }
-            copy.transform.localPosition = source.transform.localPosition;
-            copy.transform.localEulerAngles = source.transform.localEulerAngles;
             if (parent != null)
             {
                 copy.transform.SetParent(parent);
