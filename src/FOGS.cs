@@ -18,9 +18,12 @@ public class FOGS : AICombat
         {
             GameObject.Find("GameDDD").GetComponent<DDD>().D();
             PlayerStats instance = PlayerStats.Instance;
-            // Saves the defense in effect on entry so exit can restore it; a second enter before
-            // exit would overwrite it with zero.
-            this.ddef = instance.DEF;
+            // Saves the defense in effect on entry so exit can restore it; an enter while DEF is
+            // already zeroed (a second collider or an overlapping fog) keeps no zero to restore.
+            if (instance.DEF != 0)
+            {
+                this.ddef = instance.DEF;
+            }
             instance.DEF = 0;
         }
     }
@@ -32,7 +35,11 @@ public class FOGS : AICombat
         {
             GameObject.Find("GameDDD").GetComponent<DDD>().B();
             // Restores the value saved on entry, discarding any defense change made while inside.
-            PlayerStats.Instance.DEF = this.ddef;
+            if (this.ddef != 0)
+            {
+                PlayerStats.Instance.DEF = this.ddef;
+                this.ddef = 0;
+            }
         }
     }
 

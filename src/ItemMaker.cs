@@ -360,6 +360,8 @@ public class ItemMaker : MonoBehaviour
         IIDD = MM;
         IITT = MMT;
         canCombine = false;
+        // A refusal of an earlier combiner slot click may have left galegaga set.
+        galegaga = false;
         SETCB(C3);
         // galegaga is set by SETCB when every bag slot is full. The flag is reset and the combine
         // panel is left open so the player can free a slot and try again.
@@ -502,7 +504,7 @@ public class ItemMaker : MonoBehaviour
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
-        else
+        else if (CookerNUM.x != 0)
         {
             galegaga = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[1]);
@@ -648,6 +650,7 @@ public class ItemMaker : MonoBehaviour
             DOWNEffect(AMER.transform.parent.GetComponent<ItemID>().ID);
             AMER.transform.parent.GetComponent<ItemID>().ID = 0;
             AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            AMER.sprite = NI;
             PlayerStats.Instance.HP.current += 3;
             // Healing past max clamps current to max and then raises max by 1. For example, with
             // 9/10 HP, +3 gives 12, which becomes 10 and then 10/11.
@@ -808,6 +811,7 @@ public class ItemMaker : MonoBehaviour
             DOWNEffect(SWORD.ID);
             AMER.transform.parent.GetComponent<ItemID>().ID = 0;
             AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            AMER.sprite = NI;
             PlayerStats.Instance.HP.current += 3;
             if (PlayerStats.Instance.HP.current > PlayerStats.Instance.HP.max)
             {

@@ -333,10 +333,12 @@ public class SGManger : MonoBehaviour
                 if (DOORD3 >= 2)
                 {
                     index2 = Random.Range(0, 2);
+                    DOORD3 = 0;
                 }
                 if (DOORD2 >= 1)
                 {
                     index2 = Random.Range(0, 1);
+                    DOORD2 = 0;
                 }
 
                 if (index2 == 0)
@@ -424,11 +426,13 @@ public class SGManger : MonoBehaviour
                 if (DOORD3 >= 2)
                 {
                     index2 = Random.Range(0, 2);
+                    DOORD3 = 0;
                 }
 
                 if (DOORD2 >= 1)
                 {
                     index2 = Random.Range(0, 1);
+                    DOORD2 = 0;
                 }
 
                 if (index2 == 0)
@@ -516,11 +520,13 @@ public class SGManger : MonoBehaviour
                 if (DOORD3 >= 2)
                 {
                     index2 = Random.Range(0, 2);
+                    DOORD3 = 0;
                 }
 
                 if (DOORD2 >= 1)
                 {
                     index2 = Random.Range(0, 1);
+                    DOORD2 = 0;
                 }
 
                 if (index2 == 0)

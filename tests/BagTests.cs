@@ -189,6 +189,13 @@ public class BagTests : SceneTest
         Run("click RIGHT");
         Assert.Equal(Maker.MM, Maker.ItemID[7]);
         Assert.Null(Named("M2"));
+        // A refused click on an empty or a filled combiner slot leaves no refusal for a later RIGHT.
+        Run("click CB", "click COOK0", "click G0", "click G1", "click COMBIN", "click RIGHT");
+        Assert.Null(Named("M2"));
+        Run("click CB", "click G0");
+        Fill(Maker);
+        Run("click COOK0", "click G2", "click COMBIN", "click RIGHT");
+        Assert.Null(Named("M2"));
     }
 
     [Fact]

@@ -44,6 +44,8 @@ public class CombatTests : SceneTest
         Run("leave Fog");
         Assert.All(Get<DDD>("GameDDD").A, b => Assert.True(b.interactable));
         Assert.Equal(3, Stats.DEF);
+        Run("touch Fog", "touch Fog", "leave Fog", "leave Fog");
+        Assert.Equal(3, Stats.DEF);
     }
 
     [Fact]

@@ -127,11 +127,13 @@ public class DoorTests : SceneTest
                 Assert.InRange(NewestRoot().GetComponent<MDS>().UPWALLS.Count(w => w.activeSelf), 0, 1);
             }
         }
-        sg.DOORD2 = 1;
-        sg.DOORD3 = 2;
-        sg.INLEVEL(start, 1);
-        Assert.Equal(0, sg.DOORD2);
-        Assert.Equal(0, sg.DOORD3);
+        for (int dir = 1; dir <= 4; dir++)
+        {
+            sg.DOORD2 = 1;
+            sg.DOORD3 = 2;
+            sg.INLEVEL(start, dir);
+            Assert.Equal((0, 0), (sg.DOORD2, sg.DOORD3));
+        }
     }
 
     [Fact]
