@@ -67,12 +67,12 @@ public class ItemMaker : MonoBehaviour
     /// Heal amount handed from UPEffect to akk across the 1.3 s Invoke delay. It is a single field,
     /// so a second consumable used within that delay replaces the pending amount.
     /// </summary>
-    int akks;
+    int healAmount;
     void Start()
     {
         // Caches the TRL on the "TREList" object. CCC reads its ISP sprite array for combine
         // results, so that object must exist when Start runs.
-        kaka = GameObject.Find("TREList").GetComponent<TRL>();
+        treasureList = GameObject.Find("TREList").GetComponent<TRL>();
     }
     void Update()
     {
@@ -102,7 +102,7 @@ public class ItemMaker : MonoBehaviour
     /// later click on that slot does.
     /// </summary>
     public string MMT;
-    TRL kaka;
+    TRL treasureList;
     /// <summary>
     /// Equipment slot components. Each one's SS image is the picture passed to SETSB or SETEB when
     /// the slot is emptied.
@@ -300,7 +300,7 @@ public class ItemMaker : MonoBehaviour
         M2.SetActive(true);
         // The int overload of Random.Range excludes the upper bound, so MM runs from 1 to
         // ISP.Length - 1 and can never be 0. For example, with 209 sprites MM is 1 to 208.
-        MM = UnityEngine.Random.Range(1, kaka.ISP.Length);
+        MM = UnityEngine.Random.Range(1, treasureList.ISP.Length);
         // These three IDs are checked first because they lie outside the ACC2 range that follows.
         if (MM == 155 || MM == 1 || MM == 208)
         {
@@ -331,7 +331,7 @@ public class ItemMaker : MonoBehaviour
             MMT = "ITEM";
         }
         // The result sprite shares its index with the item ID, so ISP must be ordered by ID.
-        C3.sprite = kaka.ISP[MM];
+        C3.sprite = treasureList.ISP[MM];
     }
     /// <summary>
     /// Discards the combine result. CookerNUM.x is reset to 0 without returning the inputs, so both
@@ -339,8 +339,8 @@ public class ItemMaker : MonoBehaviour
     /// </summary>
     public void WRONG()
     {
-        IIDD = 0;
-        IITT = "";
+        pendingID = 0;
+        pendingType = "";
         C3.sprite = NI;
         canCombine = false;
         CookerNUM.x = 0;
@@ -352,22 +352,22 @@ public class ItemMaker : MonoBehaviour
         C2.transform.parent.gameObject.SetActive(false);
     }
     /// <summary>
-    /// Keeps the combine result by routing it through SETCB with IIDD and IITT set to the rolled ID
-    /// and type.
+    /// Keeps the combine result by routing it through SETCB with pendingID and pendingType set to
+    /// the rolled ID and type.
     /// </summary>
     public void RIGHT()
     {
-        IIDD = MM;
-        IITT = MMT;
+        pendingID = MM;
+        pendingType = MMT;
         canCombine = false;
-        // A refusal of an earlier combiner slot click may have left galegaga set.
-        galegaga = false;
+        // A refusal of an earlier combiner slot click may have left bagFull set.
+        bagFull = false;
         SETCB(C3);
-        // galegaga is set by SETCB when every bag slot is full. The flag is reset and the combine
+        // bagFull is set by SETCB when every bag slot is full. The flag is reset and the combine
         // panel is left open so the player can free a slot and try again.
-        if (galegaga)
+        if (bagFull)
         {
-            galegaga = false;
+            bagFull = false;
             return;
         }
         // Reached only after the result went into the bag. This closes the combine panel and
@@ -388,31 +388,31 @@ public class ItemMaker : MonoBehaviour
     /// ID and type that SETCB writes into the bag. They are set by SetCookID or RIGHT, so one of
     /// those has to run before SETCB.
     /// </summary>
-    int IIDD;
-    string IITT;
+    int pendingID;
+    string pendingType;
     /// <summary>
     /// Chooses which combiner slot SETCB takes its ID and type from: 0 selects slot 0, and any
     /// other value selects slot 1.
     /// </summary>
-    public void SetCookID(int a)
+    public void SetCookID(int slot)
     {
-        if (a == 0)
+        if (slot == 0)
         {
-            IIDD = Cook0ID;
-            IITT = Cook0Type;
+            pendingID = Cook0ID;
+            pendingType = Cook0Type;
         }
         else
         {
-            IIDD = Cook1ID;
-            IITT = Cook1Type;
+            pendingID = Cook1ID;
+            pendingType = Cook1Type;
         }
     }
     /// <summary>
-    /// Moves the picture in AMER, plus the pending IIDD/IITT, into the lowest free bag slot. It
-    /// does nothing while the combiner is empty. When slots 0–7 are all full, it sets galegaga and
+    /// Moves the picture, with pendingID and pendingType, into the lowest free bag slot. It
+    /// does nothing while the combiner is empty. When slots 0–7 are all full, it sets bagFull and
     /// plays the refusal sound.
     /// </summary>
-    public void SETCB(Image AMER)
+    public void SETCB(Image picture)
     {
         // Slots are scanned 0 to 7, so the lowest free index always wins. CookerNUM.x != 0 blocks
         // writing a blank item when the combiner is already empty.
@@ -420,10 +420,10 @@ public class ItemMaker : MonoBehaviour
         {
             isInBAG[0] = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G0").GetComponent<Image>().sprite = AMER.sprite;
-            ItemID[0] = IIDD;
-            ItemTYPE[0] = IITT;
-            AMER.sprite = NI;
+            GameObject.Find("G0").GetComponent<Image>().sprite = picture.sprite;
+            ItemID[0] = pendingID;
+            ItemTYPE[0] = pendingType;
+            picture.sprite = NI;
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
@@ -431,10 +431,10 @@ public class ItemMaker : MonoBehaviour
         {
             isInBAG[1] = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G1").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
-            ItemID[1] = IIDD;
-            ItemTYPE[1] = IITT;
+            GameObject.Find("G1").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
+            ItemID[1] = pendingID;
+            ItemTYPE[1] = pendingType;
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
@@ -442,10 +442,10 @@ public class ItemMaker : MonoBehaviour
         {
             isInBAG[2] = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G2").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
-            ItemID[2] = IIDD;
-            ItemTYPE[2] = IITT;
+            GameObject.Find("G2").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
+            ItemID[2] = pendingID;
+            ItemTYPE[2] = pendingType;
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
@@ -453,10 +453,10 @@ public class ItemMaker : MonoBehaviour
         {
             isInBAG[3] = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G3").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
-            ItemID[3] = IIDD;
-            ItemTYPE[3] = IITT;
+            GameObject.Find("G3").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
+            ItemID[3] = pendingID;
+            ItemTYPE[3] = pendingType;
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
@@ -464,10 +464,10 @@ public class ItemMaker : MonoBehaviour
         {
             isInBAG[4] = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G4").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
-            ItemID[4] = IIDD;
-            ItemTYPE[4] = IITT;
+            GameObject.Find("G4").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
+            ItemID[4] = pendingID;
+            ItemTYPE[4] = pendingType;
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
@@ -475,10 +475,10 @@ public class ItemMaker : MonoBehaviour
         {
             isInBAG[5] = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G5").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
-            ItemID[5] = IIDD;
-            ItemTYPE[5] = IITT;
+            GameObject.Find("G5").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
+            ItemID[5] = pendingID;
+            ItemTYPE[5] = pendingType;
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
@@ -486,10 +486,10 @@ public class ItemMaker : MonoBehaviour
         {
             isInBAG[6] = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G6").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
-            ItemID[6] = IIDD;
-            ItemTYPE[6] = IITT;
+            GameObject.Find("G6").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
+            ItemID[6] = pendingID;
+            ItemTYPE[6] = pendingType;
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
@@ -497,16 +497,16 @@ public class ItemMaker : MonoBehaviour
         {
             isInBAG[7] = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G7").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
-            ItemID[7] = IIDD;
-            ItemTYPE[7] = IITT;
+            GameObject.Find("G7").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
+            ItemID[7] = pendingID;
+            ItemTYPE[7] = pendingType;
             CookerNUM.x -= 1;
             BagNUM.x += 1;
         }
         else if (CookerNUM.x != 0)
         {
-            galegaga = true;
+            bagFull = true;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[1]);
         }
         // Once fewer than two items remain, the combiner can be reopened and its panel closes.
@@ -519,27 +519,27 @@ public class ItemMaker : MonoBehaviour
     /// <summary>
     /// Set only by SETCB when the bag is full, and cleared by RIGHT.
     /// </summary>
-    bool galegaga;
+    bool bagFull;
     /// <summary>
-    /// Unequips a non-weapon slot. AMER is the slot's picture; its parent carries the ItemID
+    /// Unequips a non-weapon slot. The picture is the slot's own; its parent carries the ItemID
     /// component, and the parent's name becomes the bag item type. The item goes to the lowest free
     /// bag slot and its bonuses are removed. ID 0 on the parent means the slot is empty, and then
     /// nothing moves.
     /// </summary>
-    public void SETEB(Image AMER)
+    public void SETEB(Image picture)
     {
-        if (!isInBAG[0] && AMER.transform.parent.GetComponent<ItemID>().ID != 0)
+        if (!isInBAG[0] && picture.transform.parent.GetComponent<ItemID>().ID != 0)
         {
             isInBAG[0] = true;
             // The parent object's name is stored as the type, so it must match a SETCombine type
             // string for the item to be re-equippable.
-            ItemTYPE[0] = AMER.transform.parent.name;
-            ItemID[0] = AMER.transform.parent.GetComponent<ItemID>().ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            ItemTYPE[0] = picture.transform.parent.name;
+            ItemID[0] = picture.transform.parent.GetComponent<ItemID>().ID;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G0").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G0").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             // DOWNEffect reads the ID copied into the bag slot. The equipment slot's ID was
             // already zeroed on the line above.
             DOWNEffect(ItemID[0]);
@@ -547,110 +547,110 @@ public class ItemMaker : MonoBehaviour
             // The return skips the refusal sound at the end of the method.
             return;
         }
-        else if (!isInBAG[1] && AMER.transform.parent.GetComponent<ItemID>().ID != 0)
+        else if (!isInBAG[1] && picture.transform.parent.GetComponent<ItemID>().ID != 0)
         {
             isInBAG[1] = true;
-            ItemTYPE[1] = AMER.transform.parent.name;
-            ItemID[1] = AMER.transform.parent.GetComponent<ItemID>().ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            ItemTYPE[1] = picture.transform.parent.name;
+            ItemID[1] = picture.transform.parent.GetComponent<ItemID>().ID;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G1").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G1").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[1]);
             BagNUM.x += 1;
             return;
         }
-        else if (!isInBAG[2] && AMER.transform.parent.GetComponent<ItemID>().ID != 0)
+        else if (!isInBAG[2] && picture.transform.parent.GetComponent<ItemID>().ID != 0)
         {
             isInBAG[2] = true;
-            ItemTYPE[2] = AMER.transform.parent.name;
-            ItemID[2] = AMER.transform.parent.GetComponent<ItemID>().ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            ItemTYPE[2] = picture.transform.parent.name;
+            ItemID[2] = picture.transform.parent.GetComponent<ItemID>().ID;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G2").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G2").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[2]);
             BagNUM.x += 1;
             return;
         }
-        else if (!isInBAG[3] && AMER.transform.parent.GetComponent<ItemID>().ID != 0)
+        else if (!isInBAG[3] && picture.transform.parent.GetComponent<ItemID>().ID != 0)
         {
             isInBAG[3] = true;
-            ItemTYPE[3] = AMER.transform.parent.name;
-            ItemID[3] = AMER.transform.parent.GetComponent<ItemID>().ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            ItemTYPE[3] = picture.transform.parent.name;
+            ItemID[3] = picture.transform.parent.GetComponent<ItemID>().ID;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G3").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G3").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[3]);
             BagNUM.x += 1;
             return;
         }
-        else if (!isInBAG[4] && AMER.transform.parent.GetComponent<ItemID>().ID != 0)
+        else if (!isInBAG[4] && picture.transform.parent.GetComponent<ItemID>().ID != 0)
         {
             isInBAG[4] = true;
-            ItemTYPE[4] = AMER.transform.parent.name;
-            ItemID[4] = AMER.transform.parent.GetComponent<ItemID>().ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            ItemTYPE[4] = picture.transform.parent.name;
+            ItemID[4] = picture.transform.parent.GetComponent<ItemID>().ID;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G4").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G4").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[4]);
             BagNUM.x += 1;
             return;
         }
-        else if (!isInBAG[5] && AMER.transform.parent.GetComponent<ItemID>().ID != 0)
+        else if (!isInBAG[5] && picture.transform.parent.GetComponent<ItemID>().ID != 0)
         {
             isInBAG[5] = true;
-            ItemTYPE[5] = AMER.transform.parent.name;
-            ItemID[5] = AMER.transform.parent.GetComponent<ItemID>().ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            ItemTYPE[5] = picture.transform.parent.name;
+            ItemID[5] = picture.transform.parent.GetComponent<ItemID>().ID;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G5").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G5").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[5]);
             BagNUM.x += 1;
             return;
         }
-        else if (!isInBAG[6] && AMER.transform.parent.GetComponent<ItemID>().ID != 0)
+        else if (!isInBAG[6] && picture.transform.parent.GetComponent<ItemID>().ID != 0)
         {
             isInBAG[6] = true;
-            ItemTYPE[6] = AMER.transform.parent.name;
-            ItemID[6] = AMER.transform.parent.GetComponent<ItemID>().ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            ItemTYPE[6] = picture.transform.parent.name;
+            ItemID[6] = picture.transform.parent.GetComponent<ItemID>().ID;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G6").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G6").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[6]);
             BagNUM.x += 1;
             return;
         }
-        else if (!isInBAG[7] && AMER.transform.parent.GetComponent<ItemID>().ID != 0)
+        else if (!isInBAG[7] && picture.transform.parent.GetComponent<ItemID>().ID != 0)
         {
             isInBAG[7] = true;
-            ItemTYPE[7] = AMER.transform.parent.name;
-            ItemID[7] = AMER.transform.parent.GetComponent<ItemID>().ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            ItemTYPE[7] = picture.transform.parent.name;
+            ItemID[7] = picture.transform.parent.GetComponent<ItemID>().ID;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G7").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G7").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[7]);
             BagNUM.x += 1;
             return;
         }
-        else if (AMER.transform.parent.GetComponent<ItemID>().ID != 0 && AMER.transform.parent.GetComponent<ItemID>().HasEquip)
+        else if (picture.transform.parent.GetComponent<ItemID>().ID != 0 && picture.transform.parent.GetComponent<ItemID>().HasEquip)
         {
-            DOWNEffect(AMER.transform.parent.GetComponent<ItemID>().ID);
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
-            AMER.sprite = NI;
+            DOWNEffect(picture.transform.parent.GetComponent<ItemID>().ID);
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.sprite = NI;
             PlayerStats.Instance.HP.current += 3;
             // Healing past max clamps current to max and then raises max by 1. For example, with
             // 9/10 HP, +3 gives 12, which becomes 10 and then 10/11.
@@ -667,9 +667,10 @@ public class ItemMaker : MonoBehaviour
     }
     /// <summary>
     /// Unequips the sword into the lowest free bag slot. The type is always "SWORD", and the ID is
-    /// read from the SWORD field rather than from AMER's parent, so AMER must be SWORD's own image.
+    /// read from the SWORD field rather than from the picture's parent, so it must be SWORD's own
+    /// image.
     /// </summary>
-    public void SETSB(Image AMER)
+    public void SETSB(Image picture)
     {
         // hasWeapon gates every branch, so a second call after unequipping does nothing.
         if (!isInBAG[0] && hasWeapon)
@@ -681,11 +682,11 @@ public class ItemMaker : MonoBehaviour
             isInBAG[0] = true;
             ItemTYPE[0] = "SWORD";
             ItemID[0] = SWORD.ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G0").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G0").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[0]);
             BagNUM.x += 1;
             return;
@@ -697,11 +698,11 @@ public class ItemMaker : MonoBehaviour
             isInBAG[1] = true;
             ItemTYPE[1] = "SWORD";
             ItemID[1] = SWORD.ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G1").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G1").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[1]);
             BagNUM.x += 1;
             return;
@@ -713,11 +714,11 @@ public class ItemMaker : MonoBehaviour
             isInBAG[2] = true;
             ItemTYPE[2] = "SWORD";
             ItemID[2] = SWORD.ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G2").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G2").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[2]);
             BagNUM.x += 1;
             return;
@@ -729,11 +730,11 @@ public class ItemMaker : MonoBehaviour
             isInBAG[3] = true;
             ItemTYPE[3] = "SWORD";
             ItemID[3] = SWORD.ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G3").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G3").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[3]);
             BagNUM.x += 1;
             return;
@@ -745,11 +746,11 @@ public class ItemMaker : MonoBehaviour
             isInBAG[4] = true;
             ItemTYPE[4] = "SWORD";
             ItemID[4] = SWORD.ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G4").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G4").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[4]);
             BagNUM.x += 1;
             return;
@@ -761,11 +762,11 @@ public class ItemMaker : MonoBehaviour
             isInBAG[5] = true;
             ItemTYPE[5] = "SWORD";
             ItemID[5] = SWORD.ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G5").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G5").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[5]);
             BagNUM.x += 1;
             return;
@@ -777,11 +778,11 @@ public class ItemMaker : MonoBehaviour
             isInBAG[6] = true;
             ItemTYPE[6] = "SWORD";
             ItemID[6] = SWORD.ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            GameObject.Find("G6").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            GameObject.Find("G6").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[6]);
             BagNUM.x += 1;
             return;
@@ -793,13 +794,13 @@ public class ItemMaker : MonoBehaviour
             isInBAG[7] = true;
             ItemTYPE[7] = "SWORD";
             ItemID[7] = SWORD.ID;
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
             GetComponent<AudioSource>().PlayOneShot(itemSSS[0]);
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
-            GameObject.Find("G7").GetComponent<Image>().sprite = AMER.sprite;
-            AMER.sprite = NI;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            GameObject.Find("G7").GetComponent<Image>().sprite = picture.sprite;
+            picture.sprite = NI;
             DOWNEffect(ItemID[7]);
             BagNUM.x += 1;
             return;
@@ -809,9 +810,9 @@ public class ItemMaker : MonoBehaviour
             hasWeapon = false;
             GameObject.FindWithTag("Player").GetComponent<PlayerCombat>().CANTATK = true;
             DOWNEffect(SWORD.ID);
-            AMER.transform.parent.GetComponent<ItemID>().ID = 0;
-            AMER.transform.parent.GetComponent<ItemID>().HasEquip = false;
-            AMER.sprite = NI;
+            picture.transform.parent.GetComponent<ItemID>().ID = 0;
+            picture.transform.parent.GetComponent<ItemID>().HasEquip = false;
+            picture.sprite = NI;
             PlayerStats.Instance.HP.current += 3;
             if (PlayerStats.Instance.HP.current > PlayerStats.Instance.HP.max)
             {
@@ -831,12 +832,12 @@ public class ItemMaker : MonoBehaviour
         PlayerStats.Instance.TakingDamage();
     }
     /// <summary>
-    /// Called by name through Invoke, 1.3 s after a healing roll, and heals by the akks value
+    /// Called by name through Invoke, 1.3 s after a healing roll, and heals by the healAmount value
     /// current at that moment.
     /// </summary>
     public void akk()
     {
-        PlayerStats.Instance.Healing(akks);
+        PlayerStats.Instance.Healing(healAmount);
     }
     /// <summary>
     /// Applies the effect of item ID INUM. Equipment IDs (1–86, 155, 208) add stat bonuses that
@@ -1279,7 +1280,7 @@ public class ItemMaker : MonoBehaviour
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
                 // The int overload excludes the upper bound, so this yields 1 or 2.
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1307,7 +1308,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1322,7 +1323,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 5);
+                healAmount = UnityEngine.Random.Range(1, 5);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1336,7 +1337,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1351,7 +1352,7 @@ public class ItemMaker : MonoBehaviour
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
                 // Range(2, 3) can only return 2.
-                akks = UnityEngine.Random.Range(2, 3);
+                healAmount = UnityEngine.Random.Range(2, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1366,7 +1367,7 @@ public class ItemMaker : MonoBehaviour
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
                 // Range(1, 2) can only return 1, so this always heals 1.
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1390,7 +1391,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1404,7 +1405,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1418,7 +1419,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1432,7 +1433,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1451,7 +1452,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1465,7 +1466,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1479,7 +1480,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1493,7 +1494,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1507,7 +1508,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1521,7 +1522,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1535,7 +1536,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1549,7 +1550,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1563,7 +1564,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1577,7 +1578,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1611,7 +1612,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1650,7 +1651,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1664,7 +1665,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1,3);
+                healAmount = UnityEngine.Random.Range(1,3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1678,7 +1679,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1692,7 +1693,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(2, 4);
+                healAmount = UnityEngine.Random.Range(2, 4);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1706,7 +1707,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1720,7 +1721,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1734,7 +1735,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(2, 5);
+                healAmount = UnityEngine.Random.Range(2, 5);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1748,7 +1749,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(2, 5);
+                healAmount = UnityEngine.Random.Range(2, 5);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1763,7 +1764,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 5;
+                healAmount = 5;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1777,7 +1778,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1791,7 +1792,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1805,7 +1806,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1819,7 +1820,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1833,7 +1834,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1884,7 +1885,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 7;
+                healAmount = 7;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1898,7 +1899,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 3;
+                healAmount = 3;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1912,7 +1913,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1936,7 +1937,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1950,7 +1951,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1964,7 +1965,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -1978,7 +1979,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -1992,7 +1993,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -2006,7 +2007,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 1;
+                healAmount = 1;
                 Invoke("akk", 1.3f);
             }
         }
@@ -2020,7 +2021,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = 10;
+                healAmount = 10;
                 Invoke("akk", 1.3f);
             }
         }
@@ -2034,7 +2035,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 5);
+                healAmount = UnityEngine.Random.Range(1, 5);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2048,7 +2049,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1,5);
+                healAmount = UnityEngine.Random.Range(1,5);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2062,7 +2063,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1,3);
+                healAmount = UnityEngine.Random.Range(1,3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2108,7 +2109,7 @@ public class ItemMaker : MonoBehaviour
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
                 // Heals 5–9.
-                akks = UnityEngine.Random.Range(5, 10);
+                healAmount = UnityEngine.Random.Range(5, 10);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2122,7 +2123,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2136,7 +2137,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2150,7 +2151,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2165,7 +2166,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 5);
+                healAmount = UnityEngine.Random.Range(1, 5);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2179,7 +2180,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2193,7 +2194,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2207,7 +2208,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2221,7 +2222,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(5, 10);
+                healAmount = UnityEngine.Random.Range(5, 10);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2262,7 +2263,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 5);
+                healAmount = UnityEngine.Random.Range(1, 5);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2289,7 +2290,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2316,7 +2317,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2330,7 +2331,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2344,7 +2345,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2358,7 +2359,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2372,7 +2373,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2386,7 +2387,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2400,7 +2401,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2414,7 +2415,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2428,7 +2429,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2468,7 +2469,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2482,7 +2483,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2509,7 +2510,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2523,7 +2524,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2537,7 +2538,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2551,7 +2552,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2565,7 +2566,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2579,7 +2580,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(2, 5);
+                healAmount = UnityEngine.Random.Range(2, 5);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2603,7 +2604,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 4);
+                healAmount = UnityEngine.Random.Range(1, 4);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2642,7 +2643,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2656,7 +2657,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1,3);
+                healAmount = UnityEngine.Random.Range(1,3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2670,7 +2671,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1,3);
+                healAmount = UnityEngine.Random.Range(1,3);
                 Invoke("akk", 1.3f);
             }
 
@@ -2685,7 +2686,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2699,7 +2700,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 2);
+                healAmount = UnityEngine.Random.Range(1, 2);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2713,7 +2714,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2727,7 +2728,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
         }
@@ -2741,7 +2742,7 @@ public class ItemMaker : MonoBehaviour
             else
             {
                 Instantiate(pp[3], GameObject.FindWithTag("Player").transform);
-                akks = UnityEngine.Random.Range(1, 3);
+                healAmount = UnityEngine.Random.Range(1, 3);
                 Invoke("akk", 1.3f);
             }
 
