@@ -212,10 +212,10 @@ public class SGManger : MonoBehaviour
         }
         else
         {
-            // Normal rooms. index2 is how many extra exits to open, from 0 to 3. It matches the
+            // Normal rooms. extraDoors is how many extra exits to open, from 0 to 3. It matches the
             // 1doors to 4doors notes.
             int index1 = Random.Range(0, LDlevels.Length);
-            int index2 = Random.Range(0, 4);
+            int extraDoors = Random.Range(0, 4);
 
             if (DoorDIR == 1)
             {
@@ -236,64 +236,64 @@ public class SGManger : MonoBehaviour
                 //判断
                 if (DOORD3 >= 2)
                 {
-                    index2 = Random.Range(0, 2);
+                    extraDoors = Random.Range(0, 2);
                     DOORD3 = 0;
                 }
                 if (DOORD2 >= 1)
                 {
-                    index2 = Random.Range(0, 1);
+                    extraDoors = Random.Range(0, 1);
                     DOORD2 = 0;
                 }
-                if (index2 == 0)
+                if (extraDoors == 0)
                 {
                     //1doors
                 }
-                else if (index2 == 1)
+                else if (extraDoors == 1)
                 {
 
                     // Picks one of the three UPWALLS other than [1] with equal chance. Index 1
                     // stays clear for this direction.
-                    int yaaa = Random.Range(0, 3);
-                    if (yaaa == 0)
+                    int wall = Random.Range(0, 3);
+                    if (wall == 0)
                     {
-                        yaaa = 0;
+                        wall = 0;
                     }
-                    else if (yaaa == 1)
+                    else if (wall == 1)
                     {
-                        yaaa = 2;
+                        wall = 2;
                     }
                     else
                     {
-                        yaaa = 3;
+                        wall = 3;
                     }
                     //2doors
-                    LDlevels[index1].GetComponent<MDS>().UPWALLS[yaaa].SetActive(true);
+                    LDlevels[index1].GetComponent<MDS>().UPWALLS[wall].SetActive(true);
                 }
-                else if (index2 == 2)
+                else if (extraDoors == 2)
                 {
 
                     // Counts 3-door rooms for the limit above.
                     DOORD2++;
-                    int yaa = Random.Range(0, 3);
-                    if (yaa == 0)
+                    int skippedWall = Random.Range(0, 3);
+                    if (skippedWall == 0)
                     {
-                        yaa = 0;
+                        skippedWall = 0;
                     }
-                    else if (yaa == 1)
+                    else if (skippedWall == 1)
                     {
-                        yaa = 2;
+                        skippedWall = 2;
                     }
                     else
                     {
-                        yaa = 3;
+                        skippedWall = 3;
                     }
                     //3doors
-                    if (yaa == 0)
+                    if (skippedWall == 0)
                     {
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[2].SetActive(true);
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[3].SetActive(true);
                     }
-                    else if (yaa == 2)
+                    else if (skippedWall == 2)
                     {
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[0].SetActive(true);
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[3].SetActive(true);
@@ -304,7 +304,7 @@ public class SGManger : MonoBehaviour
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[2].SetActive(true);
                     }
                 }
-                else if (index2 == 3)
+                else if (extraDoors == 3)
                 {
                     // Counts 4-door rooms for the limit above. All three candidate walls are set.
                     DOORD3++;
@@ -332,62 +332,62 @@ public class SGManger : MonoBehaviour
                 //判断
                 if (DOORD3 >= 2)
                 {
-                    index2 = Random.Range(0, 2);
+                    extraDoors = Random.Range(0, 2);
                     DOORD3 = 0;
                 }
                 if (DOORD2 >= 1)
                 {
-                    index2 = Random.Range(0, 1);
+                    extraDoors = Random.Range(0, 1);
                     DOORD2 = 0;
                 }
 
-                if (index2 == 0)
+                if (extraDoors == 0)
                 {
                     //1doors
                 }
-                else if (index2 == 1)
+                else if (extraDoors == 1)
                 {
                     // For DoorDIR 2 the candidates are UPWALLS 1, 2 and 3. Index 0 stays clear.
-                    int yaaa = Random.Range(0, 3);
-                    if (yaaa == 0)
+                    int wall = Random.Range(0, 3);
+                    if (wall == 0)
                     {
-                        yaaa = 1;
+                        wall = 1;
                     }
-                    else if (yaaa == 1)
+                    else if (wall == 1)
                     {
-                        yaaa = 2;
+                        wall = 2;
                     }
                     else
                     {
-                        yaaa = 3;
+                        wall = 3;
                     }
                     //2doors
-                    LDlevels[index1].GetComponent<MDS>().UPWALLS[yaaa].SetActive(true);
+                    LDlevels[index1].GetComponent<MDS>().UPWALLS[wall].SetActive(true);
                 }
-                else if (index2 == 2)
+                else if (extraDoors == 2)
                 {
 
                     DOORD2++;
-                    int yaa = Random.Range(0, 3);
-                    if (yaa == 0)
+                    int skippedWall = Random.Range(0, 3);
+                    if (skippedWall == 0)
                     {
-                        yaa = 1;
+                        skippedWall = 1;
                     }
-                    else if (yaa == 1)
+                    else if (skippedWall == 1)
                     {
-                        yaa = 2;
+                        skippedWall = 2;
                     }
                     else
                     {
-                        yaa = 3;
+                        skippedWall = 3;
                     }
                     //3doors
-                    if (yaa == 1)
+                    if (skippedWall == 1)
                     {
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[2].SetActive(true);
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[3].SetActive(true);
                     }
-                    else if (yaa == 2)
+                    else if (skippedWall == 2)
                     {
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[1].SetActive(true);
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[3].SetActive(true);
@@ -398,7 +398,7 @@ public class SGManger : MonoBehaviour
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[2].SetActive(true);
                     }
                 }
-                else if (index2 == 3)
+                else if (extraDoors == 3)
                 {
                     //4doors
                     DOORD3++;
@@ -425,63 +425,63 @@ public class SGManger : MonoBehaviour
                 //判断
                 if (DOORD3 >= 2)
                 {
-                    index2 = Random.Range(0, 2);
+                    extraDoors = Random.Range(0, 2);
                     DOORD3 = 0;
                 }
 
                 if (DOORD2 >= 1)
                 {
-                    index2 = Random.Range(0, 1);
+                    extraDoors = Random.Range(0, 1);
                     DOORD2 = 0;
                 }
 
-                if (index2 == 0)
+                if (extraDoors == 0)
                 {
                     //1doors
                 }
-                else if (index2 == 1)
+                else if (extraDoors == 1)
                 {
                     //2doors
 
-                    int yaaa = Random.Range(0, 3);
-                    if (yaaa == 0)
+                    int wall = Random.Range(0, 3);
+                    if (wall == 0)
                     {
-                        yaaa = 0;
+                        wall = 0;
                     }
-                    else if (yaaa == 1)
+                    else if (wall == 1)
                     {
-                        yaaa = 1;
+                        wall = 1;
                     }
                     else
                     {
-                        yaaa = 2;
+                        wall = 2;
                     }
-                    LDlevels[index1].GetComponent<MDS>().UPWALLS[yaaa].SetActive(true);
+                    LDlevels[index1].GetComponent<MDS>().UPWALLS[wall].SetActive(true);
                 }
-                else if (index2 == 2)
+                else if (extraDoors == 2)
                 {
                     //3doors
 
                     DOORD2++;
-                    int yaa = Random.Range(0, 3);
-                    if (yaa == 0)
+                    int skippedWall = Random.Range(0, 3);
+                    if (skippedWall == 0)
                     {
-                        yaa = 0;
+                        skippedWall = 0;
                     }
-                    else if (yaa == 1)
+                    else if (skippedWall == 1)
                     {
-                        yaa = 1;
+                        skippedWall = 1;
                     }
                     else
                     {
-                        yaa = 2;
+                        skippedWall = 2;
                     }
-                    if (yaa == 0)
+                    if (skippedWall == 0)
                     {
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[2].SetActive(true);
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[1].SetActive(true);
                     }
-                    else if (yaa == 1)
+                    else if (skippedWall == 1)
                     {
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[0].SetActive(true);
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[2].SetActive(true);
@@ -492,7 +492,7 @@ public class SGManger : MonoBehaviour
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[1].SetActive(true);
                     }
                 }
-                else if (index2 == 3)
+                else if (extraDoors == 3)
                 {
                     //4doors
                     DOORD3++;
@@ -519,62 +519,62 @@ public class SGManger : MonoBehaviour
                 //判断
                 if (DOORD3 >= 2)
                 {
-                    index2 = Random.Range(0, 2);
+                    extraDoors = Random.Range(0, 2);
                     DOORD3 = 0;
                 }
 
                 if (DOORD2 >= 1)
                 {
-                    index2 = Random.Range(0, 1);
+                    extraDoors = Random.Range(0, 1);
                     DOORD2 = 0;
                 }
 
-                if (index2 == 0)
+                if (extraDoors == 0)
                 {
                     //1doors
                 }
-                else if (index2 == 1)
+                else if (extraDoors == 1)
                 {
-                    int yaaa = Random.Range(0, 3);
-                    if (yaaa == 0)
+                    int wall = Random.Range(0, 3);
+                    if (wall == 0)
                     {
-                        yaaa = 0;
+                        wall = 0;
                     }
-                    else if (yaaa == 1)
+                    else if (wall == 1)
                     {
-                        yaaa = 1;
+                        wall = 1;
                     }
                     else
                     {
-                        yaaa = 3;
+                        wall = 3;
                     }
                     //2doors
-                    LDlevels[index1].GetComponent<MDS>().UPWALLS[yaaa].SetActive(true);
+                    LDlevels[index1].GetComponent<MDS>().UPWALLS[wall].SetActive(true);
                 }
-                else if (index2 == 2)
+                else if (extraDoors == 2)
                 {
 
                     DOORD2++;
-                    int yaa = Random.Range(0, 3);
-                    if (yaa == 0)
+                    int skippedWall = Random.Range(0, 3);
+                    if (skippedWall == 0)
                     {
-                        yaa = 0;
+                        skippedWall = 0;
                     }
-                    else if (yaa == 1)
+                    else if (skippedWall == 1)
                     {
-                        yaa = 1;
+                        skippedWall = 1;
                     }
                     else
                     {
-                        yaa = 3;
+                        skippedWall = 3;
                     }
                     //3doors
-                    if (yaa == 0)
+                    if (skippedWall == 0)
                     {
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[1].SetActive(true);
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[3].SetActive(true);
                     }
-                    else if (yaa == 1)
+                    else if (skippedWall == 1)
                     {
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[0].SetActive(true);
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[3].SetActive(true);
@@ -585,7 +585,7 @@ public class SGManger : MonoBehaviour
                         LDlevels[index1].GetComponent<MDS>().UPWALLS[0].SetActive(true);
                     }
                 }
-                else if (index2 == 3)
+                else if (extraDoors == 3)
                 {
                     DOORD3++;
                     //4doors
