@@ -5,7 +5,7 @@ public class CPXX : MonoBehaviour
     public float startTimeBtnShots = 3.5f;
     private float timeBtwShots;
     public GameObject[] BBB;
-    private int III;
+    private int index;
 
     // Start is called before the first frame update
     void Start()
@@ -24,14 +24,14 @@ public class CPXX : MonoBehaviour
         // The timer starts at zero, so the first toggle happens on the first frame.
         if (timeBtwShots <= 0)
         {
-            BBB[III].SetActive(!BBB[III].activeSelf);
+            BBB[index].SetActive(!BBB[index].activeSelf);
 
-            III = III + 1;
+            index = index + 1;
             timeBtwShots = startTimeBtnShots;
             // Indices cycle 0..3, so BBB needs at least four entries.
-            if (III > 3)
+            if (index > 3)
             {
-                III = 0;
+                index = 0;
             }
         }
         else

@@ -17,31 +17,31 @@ public class DROMA : MonoBehaviour
     {
         
     }
-    public void DropGoods(int perk, Transform aper)
+    public void DropGoods(int perk, Transform dropPoint)
     {
         
-        // adrop is 1..100, so perk works as a percent chance.
-        int adrop = Random.Range(1, 101);
-        if (adrop <= perk)
+        // roll is 1..100, so perk works as a percent chance.
+        int roll = Random.Range(1, 101);
+        if (roll <= perk)
         {
-            Instantiate(goods[Random.Range(0, goods.Length)], aper.position, aper.rotation);
+            Instantiate(goods[Random.Range(0, goods.Length)], dropPoint.position, dropPoint.rotation);
         }
         // Coins get 20 extra points: with perk 30, goods drop on 1–30 and coins on 1–50.
-        if (adrop-20 <= perk)
+        if (roll-20 <= perk)
         {
             // The sideways offset keeps the coins apart from the goods and the key.
-            Instantiate(coins, new Vector3(aper.position.x - 0.06f, aper.position.y, aper.position.z), aper.rotation);
+            Instantiate(coins, new Vector3(dropPoint.position.x - 0.06f, dropPoint.position.y, dropPoint.position.z), dropPoint.rotation);
         }
         // Keys roll separately, at an 8% chance.
         if (Random.Range(1, 101) <= 8)
         {
-            Instantiate(keys, new Vector3(aper.position.x + 0.07f, aper.position.y, aper.position.z), aper.rotation);
+            Instantiate(keys, new Vector3(dropPoint.position.x + 0.07f, dropPoint.position.y, dropPoint.position.z), dropPoint.rotation);
         }
     }
-    public void DNM(Transform aper)
+    public void DNM(Transform dropPoint)
     {
         
-            Instantiate(SuperCoins, new Vector3(aper.position.x, aper.position.y-0.05f, aper.position.z), aper.rotation);
+            Instantiate(SuperCoins, new Vector3(dropPoint.position.x, dropPoint.position.y-0.05f, dropPoint.position.z), dropPoint.rotation);
         
     }
     public void NM()

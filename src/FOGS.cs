@@ -22,7 +22,7 @@ public class FOGS : AICombat
             // already zeroed (a second collider or an overlapping fog) keeps no zero to restore.
             if (instance.DEF != 0)
             {
-                this.ddef = instance.DEF;
+                savedDEF = instance.DEF;
             }
             instance.DEF = 0;
         }
@@ -35,17 +35,13 @@ public class FOGS : AICombat
         {
             GameObject.Find("GameDDD").GetComponent<DDD>().B();
             // Restores the value saved on entry, discarding any defense change made while inside.
-            if (this.ddef != 0)
+            if (savedDEF != 0)
             {
-                PlayerStats.Instance.DEF = this.ddef;
-                this.ddef = 0;
+                PlayerStats.Instance.DEF = savedDEF;
+                savedDEF = 0;
             }
         }
     }
 
-    public FOGS()
-    {
-    }
-
-    private int ddef;
+    private int savedDEF;
 }

@@ -14,10 +14,6 @@ public class ItemID : MonoBehaviour
     {
     }
 
-    public ItemID()
-    {
-    }
-
     public int ID;
 
     public Image SS;

@@ -38,7 +38,7 @@ public class PRINCESS : MonoBehaviour
     {
         if (collision.gameObject.tag == "Player")//被踩到了
         {
-            DungeonKIT.GameManager.Instance.isGame = false;
+            GameManager.Instance.isGame = false;
             AudioManager.Instance.Play(PlayerStats.Instance.audioSource, AudioManager.Instance.LOVE, false);
 
             S1.SetActive(true);

@@ -6,13 +6,13 @@ public class RandomSET : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // The int Random.Range excludes its max, so sss is a valid index whenever the list is
+        // The int Random.Range excludes its max, so index is valid whenever the list is
         // non-empty. The check below avoids indexing an empty array.
-        int sss = Random.Range(0, RSList.Length);
+        int index = Random.Range(0, RSList.Length);
 
         if (RSList.Length != 0)
         {
-            RSList[sss].SetActive(true);
+            RSList[index].SetActive(true);
         }
     }
 
