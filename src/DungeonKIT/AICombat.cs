@@ -17,7 +17,7 @@ namespace DungeonKIT
 
         public virtual void RangeAttack(GameObject rangeWeapon, Transform target)
         {
-            GameObject shot = Instantiate(rangeWeapon) as GameObject;
+            GameObject shot = Instantiate(rangeWeapon);
             shot.transform.position = this.transform.position;
 
             Vector2 direction = new Vector2(target.position.x - this.transform.position.x, target.position.y - this.transform.position.y);
